@@ -41,6 +41,9 @@ namespace Memo_Project {
                 Console.Error.WriteLine("{0} takes a value of type {1}: {2}", setting.Name, setting.PropertyType.Name, e.Message);
                 return 1;
             }
+            foreach (SettingsPropertyValue value in settings.PropertyValues) {
+                value.PropertyValue = value.PropertyValue;
+            }
             settings.Save();
             Console.WriteLine("{0} = {1}", setting.Name, settings[setting.Name]);
             return 0;

@@ -1,9 +1,11 @@
 using System;
 using System.Configuration;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using Memo_Project.Properties;
 using Xunit;
 
@@ -45,6 +47,40 @@ namespace Memo_Project.Tests {
                 Assert.True(bitmap.Width > 0 && bitmap.Height > 0, image.Name);
             }
             Assert.Equal(new Size(32, 32), Resources.Color_background_32x32.Size);
+        }
+        
+        private static string Start(string dataHome, string arguments) {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Memo_Project.exe") + "\" " + arguments) {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                StandardOutputEncoding = Encoding.UTF8
+            };
+            start.EnvironmentVariables["XDG_DATA_HOME"] = dataHome;
+            using (Process process = Process.Start(start)) {
+                string output = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+                return output;
+            }
+        }
+        
+        [Fact]
+        public void SavedSettingIsReadBackByTheNextStartAndTheOthersKeepTheirDefaults() {
+            string dataHome = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try {
+                Start(dataHome, "User_Name alice");
+                Start(dataHome, "Memo_Code 7");
+                string output = Start(dataHome, "");
+                Assert.Contains("User_Name = alice", output);
+                Assert.Contains("Memo_Code = 7", output);
+                Assert.Contains("Soft_Name = دفترچه خاطرات", output);
+                Assert.Contains("Select_Clock = Silver", output);
+            }
+            finally {
+                if (Directory.Exists(dataHome)) {
+                    Directory.Delete(dataHome, true);
+                }
+            }
         }
         
         [Fact]
