@@ -84,9 +84,11 @@ namespace Memo_Project.Tests {
         }
         
         [Fact]
-        public void BadNameAndBadNumberAreRefusedAndNothingIsSaved() {
+        public void UnknownOrReadOnlyNameAndBadNumberAreRefusedAndNothingIsSaved() {
             Assert.NotEqual(0, Run(out string output, out string error, "No_Such_Setting", "1"));
             Assert.Contains("No_Such_Setting", error);
+            Assert.NotEqual(0, Run(out output, out error, "Memo_DBConnectionString", "x"));
+            Assert.Contains("Memo_DBConnectionString", error);
             Assert.NotEqual(0, Run(out output, out error, "Memo_Code", "abc"));
             Assert.Contains("Memo_Code", error);
             Assert.Equal(0, new Settings().Memo_Code);
