@@ -41,6 +41,7 @@ namespace Memo_Project {
                 Console.Error.WriteLine("{0} takes a value of type {1}: {2}", setting.Name, setting.PropertyType.Name, e.Message);
                 return 1;
             }
+            // Marks every loaded value as changed: under Mono, Save() would otherwise write the unchanged ones blank.
             foreach (SettingsPropertyValue value in settings.PropertyValues) {
                 value.PropertyValue = value.PropertyValue;
             }
